@@ -11,9 +11,7 @@ public class Missions : MonoBehaviour {
 	}
 
 	void Update () {
-		if (!isMissionTyping && letters < mission.Length) {
-			letters++;
-			missionText.text = mission.Substring(0, letters);
-		}
+		if (!isMissionTyping && letters < mission.Length)
+			missionText.text = mission.Substring(0, ++letters);
 	}
 }

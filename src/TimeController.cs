@@ -7,6 +7,7 @@ public class TimeController : MonoBehaviour {
 	void Update () {
 		seconds -= Time.deltaTime;
 		if (seconds <= 0) {
+			seconds = 0;
 			enabled = false;
 			GameObject.FindWithTag("uicamera").GetComponent<GameDialogs>().Dia_GameOver();
 		}

@@ -90,8 +90,9 @@ public class targetDetection : MonoBehaviour {
 
 	void OnControllerColliderHit(ControllerColliderHit hit)
 	{
-		if(hit.collider.tag=="Target")
+		if(hit.collider.tag=="Target" && !val)
 		{
+			val=true;
 			StartCoroutine("GameOver");
 		}
 	}

@@ -124,11 +124,9 @@ public class targetDetection : MonoBehaviour {
 	
 	void slowMotionEffect()
 	{
-		float x = 4;
 		// Time scale is divided by 4 (1 → 0.25), and fixedDeltaTime is scaled by the new value
 		// (0.02 → 0.005). Repeated calls compound.
-		float y = Time.timeScale / x;
-		Time.timeScale = y;
+		Time.timeScale = Time.timeScale / 4;
 		Time.fixedDeltaTime= Time.fixedDeltaTime* Time.timeScale;
 	}
 }

@@ -162,7 +162,7 @@ public static class Engine {
 
 	public static void Touch(GameObject mover, Collider other) {
 		if (!other.enabled || !other.gameObject.activeSelf) return;
-		foreach (var b in mover.components.OfType<MonoBehaviour>().ToList())
+		foreach (var b in mover.components.OfType<MonoBehaviour>())
 			if (other.isTrigger) Send(b, "OnTriggerEnter", other);
 			else Send(b, "OnControllerColliderHit", new ControllerColliderHit { collider = other });
 	}

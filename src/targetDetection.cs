@@ -5,7 +5,7 @@ public class targetDetection : MonoBehaviour {
 	public TextMesh target;
 	public GameObject[] cashAnim;
 	public GameObject pause, time, attack, joyStick;
-	static bool val;
+	static bool isGameOver;
 	int levelOpen;
 	public GameObject time_setting;
 	int first_level=25;
@@ -13,13 +13,13 @@ public class targetDetection : MonoBehaviour {
 	int seventh_level=75;
 
 	/// <summary>
-	/// Statics keep their values across scene loads, so Start resets count and val each level.
+	/// Statics keep their values across scene loads, so Start resets count and isGameOver each level.
 	/// </summary>
 	static int count=0;
 	void Start () 
 	{
 		count=0;
-		val=false;
+		isGameOver=false;
 		
 		// Levels 3 and 5 need 5 loops, and levels 4, 6 and 7 need 4. Other levels leave the text
 		// unchanged.
@@ -90,9 +90,9 @@ public class targetDetection : MonoBehaviour {
 
 	void OnControllerColliderHit(ControllerColliderHit hit)
 	{
-		if(hit.collider.tag=="Target" && !val)
+		if(hit.collider.tag=="Target" && !isGameOver)
 		{
-			val=true;
+			isGameOver=true;
 			StartCoroutine("GameOver");
 		}
 	}
